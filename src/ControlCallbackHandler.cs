@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// The simplest callback: only the control is passed.
+/// </summary>
+[dfEventCategory("General")]
+public delegate void ControlCallbackHandler(dfControl control);

@@ -1,0 +1,27 @@
+using UnityEngine;
+
+public class Warning: MonoBehaviour {
+
+    private GameObject moto;
+    public GameObject cha;
+    void Start()
+    {
+        // Find returns null when no active object is named "Motorcycle".
+        moto = GameObject.Find("Motorcycle");
+        // Starts hidden. Update and FixedUpdate run only after it is activated again.
+        gameObject.SetActive(false);
+    }
+    void Update()
+    {
+        Quaternion rot = Quaternion.Euler(-(cha.transform.rotation.x), (180 + cha.transform.rotation.y), -(cha.transform.rotation.z));
+
+        transform.rotation = rot;
+       
+       
+    }
+    void FixedUpdate()
+    {
+        // X follows cha. Height is 4 above moto, and z matches moto.
+        transform.position = new Vector3(cha.transform.position.x, moto.transform.position.y+4, moto.transform.position.z);
+    }
+}
