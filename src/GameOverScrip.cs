@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class GameOverScrip : MonoBehaviour {
+    public const int GAME_PLAY = 0;
+    public const int GAME_OVER = 1;
+    public const int GAME_CATCH = 2;
+    public static int state = GAME_PLAY;
+}

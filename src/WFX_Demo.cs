@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class WFX_Demo : MonoBehaviour
+{
+    public GameObject effect;
+
+    public GameObject spawnParticle()
+    {
+        return Instantiate(effect) as GameObject;
+    }
+}
