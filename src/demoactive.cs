@@ -141,13 +141,12 @@ public class demoactive : MonoBehaviour {
             timedelay = 0.5f;
             tro[Random.Range(0, 10)].SetActive(true);
         }
-        // Only tro[0] is checked. The first pass either breaks or reloads, so pattern 2 ends once
-        // entry 0 is on.
+        // The scan stops at the first entry still off, so pattern 2 ends once every entry is on.
         for (int p = 0; p < tro.Length; p++)
         {
             if (p <= tro.Length && tro[p].activeSelf == false)
                 break;
-            else
+            else if (p == tro.Length - 1)
                 reloadIDhu();
         }
     }
