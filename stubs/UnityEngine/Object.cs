@@ -13,13 +13,10 @@ namespace UnityEngine
 
         public static void Destroy(Object obj)
         {
-            if (obj is GameObject g)
-            {
-                g.transform.parent = null;
-                g.Remove();
-            }
-            else if (obj is Component c)
-                c.gameObject.components.Remove(c);
+            GameObject g = (GameObject)obj;
+            g.SetActive(false);
+            g.transform.parent = null;
+            g.Remove();
         }
 
         public static Object Instantiate(Object original)
@@ -87,7 +84,6 @@ namespace UnityEngine
         internal void Remove()
         {
             all.Remove(this);
-            Stop();
             foreach (Transform child in transform) child.gameObject.Remove();
         }
 
@@ -156,7 +152,7 @@ namespace UnityEngine
     {
         public GameObject gameObject { get; internal set; }
         public Transform transform { get { return gameObject.transform; } }
-        public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
+        public override string name { get { return gameObject.name; } }
         public GUITexture guiTexture { get { return GetComponent<GUITexture>(); } }
         public Collider collider { get { return GetComponent<Collider>(); } }
         public Light light { get { return GetComponent<Light>(); } }
@@ -186,7 +182,7 @@ namespace UnityEngine
 
         internal bool live
         {
-            get { return enabled && gameObject.activeInHierarchy && gameObject.components.Contains(this); }
+            get { return enabled && gameObject.activeInHierarchy; }
         }
 
         internal void Enable()
