@@ -23,4 +23,8 @@ public class gecis : MonoBehaviour {
 		}
 		reklamObjesi.Show();
 	}
+
+	void OnDestroy(){
+		if (reklamObjesi != null) reklamObjesi.Destroy();
+	}
 }

@@ -1,5 +1,5 @@
 // Stand-in for the Google Mobile Ads Unity plug-in: no network; a requested ad is loaded at once,
-// and showing it writes that the ad for its unit is shown to the console.
+// showing it writes that the ad for its unit is shown to the console, and destroying it unloads it.
 using System;
 
 namespace GoogleMobileAds.Api
@@ -14,6 +14,8 @@ namespace GoogleMobileAds.Api
         public void LoadAd(AdRequest request) { loaded = true; }
 
         public bool IsLoaded() { return loaded; }
+
+        public void Destroy() { loaded = false; }
 
         public void Show() { Console.WriteLine("Interstitial ad for unit " + adUnitId + " is shown"); }
     }

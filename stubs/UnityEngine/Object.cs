@@ -14,6 +14,7 @@ namespace UnityEngine
         public static void Destroy(Object obj)
         {
             GameObject g = (GameObject)obj;
+            foreach (Component c in g.components) if (c is MonoBehaviour b && b.awake) b.Message("OnDestroy");
             g.SetActive(false);
             g.transform.parent = null;
             g.Remove();
@@ -170,7 +171,8 @@ namespace UnityEngine
     public class MonoBehaviour : Behaviour
     {
         internal List<(IEnumerator body, float wake, int frame)> routines = new List<(IEnumerator, float, int)>();
-        bool awake, started;
+        internal bool awake;
+        bool started;
 
         internal void Restart()
         {
