@@ -14,7 +14,6 @@ namespace UnityEngine
         public static void Destroy(Object obj)
         {
             GameObject g = (GameObject)obj;
-            foreach (Component c in g.components) if (c is MonoBehaviour b && b.awake) b.Message("OnDestroy");
             g.SetActive(false);
             g.transform.parent = null;
             g.Remove();
@@ -85,6 +84,7 @@ namespace UnityEngine
         internal void Remove()
         {
             all.Remove(this);
+            foreach (Component c in components) if (c is MonoBehaviour b && b.awake) b.Message("OnDestroy");
             foreach (Transform child in transform) child.gameObject.Remove();
         }
 
