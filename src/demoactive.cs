@@ -33,7 +33,7 @@ public class demoactive : MonoBehaviour {
             }
         }
         y = x;
-        y.transform.position = Vector3.zero;;
+        y.transform.position = Vector3.zero;
         n = 1;
         y.SetActive(true);
     }
