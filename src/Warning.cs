@@ -13,9 +13,7 @@ public class Warning: MonoBehaviour {
     }
     void Update()
     {
-        Quaternion rot = Quaternion.Euler(-(cha.transform.eulerAngles.x), (180 + cha.transform.eulerAngles.y), -(cha.transform.eulerAngles.z));
-
-        transform.rotation = rot;
+        transform.rotation = Quaternion.Euler(-cha.transform.eulerAngles.x, 180 + cha.transform.eulerAngles.y, -cha.transform.eulerAngles.z);
        
        
     }
