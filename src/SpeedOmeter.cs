@@ -68,24 +68,24 @@ public class SpeedOmeter : MonoBehaviour {
 
 	// Update is called once per frame
 	void Update () {
-        int a;
+        int speed;
         if (((Rigidbody)moto.GetComponent("Rigidbody")).velocity.z + 1 > ((BikeControler)moto.GetComponent("BikeControler")).GetForce().z)
         {
-            a = (int)((Rigidbody)moto.GetComponent("Rigidbody")).velocity.z;
+            speed = (int)((Rigidbody)moto.GetComponent("Rigidbody")).velocity.z;
         }
         else
         {
-            a = (int)((BikeControler)moto.GetComponent("BikeControler")).GetForce().z;
+            speed = (int)((BikeControler)moto.GetComponent("BikeControler")).GetForce().z;
         }
         
         // At or below 230 the real velocity always wins, overriding the force value above.
         if (((Rigidbody)moto.GetComponent("Rigidbody")).velocity.z <= 230)
         {
-            a= (int)((Rigidbody)moto.GetComponent("Rigidbody")).velocity.z;
+            speed = (int)((Rigidbody)moto.GetComponent("Rigidbody")).velocity.z;
         }
 
         // The label shows speed times 1.5, so 100 reads as 150.
-        met.Text = (int)(a * 1.5f) + "";
+        met.Text = (int)(speed * 1.5f) + "";
 
         if(GameOverScrip.state!=GameOverScrip.GAME_OVER){
             // Full speedMax turns the needle 160 degrees; half speed gives 80.
